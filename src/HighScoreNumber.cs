@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the stored high score, 0 if none was ever saved.
+/// </summary>
+public class HighScoreNumber : MonoBehaviour {
+	
+	public	TextMesh	scoreText;
+	// Use this for initialization
+	void Start () {
+		int c = PlayerPrefs.GetInt("HighScore");
+		scoreText.text	=	"" + c ;
+	}
+	
+}

@@ -1,0 +1,77 @@
+using UnityEngine;
+
+/// <summary>
+/// Pauses the game by stopping time, lowering audio and moving the camera and texts forward to show
+/// the pause screen.
+/// </summary>
+public class PauseGame : MonoBehaviour {
+
+	public	AudioClip	click;
+	
+	public	Camera	 cam;
+	public	GameObject	texts;
+	public	Transform	airoplani;
+	public	Transform	ylli;
+	
+	/// <summary>
+	/// Runs on app focus loss too, so it only pauses when running at full speed to avoid moving the
+	/// camera twice.
+	/// </summary>
+	void OnApplicationPause()
+	{
+		if(Time.timeScale==1)
+		{
+			ylli.audio.Pause();
+			(airoplani.GetComponent("AudioSource") as AudioSource).audio.volume	=	0.2f;
+			(cam.GetComponent("AudioSource") as AudioSource).audio.Pause();
+			renderer.material.color = Color.white;
+			// These offsets must match the +5 and +6 in ResumeGame or the view drifts.
+			cam.transform.Translate(new Vector3(0,0,-5));
+			texts.transform.Translate(new Vector3(0,0,-6));
+			pauseGame();
+		}
+		else 
+		if(Time.timeScale==0)
+		{
+			(cam.GetComponent("AudioSource") as AudioSource).audio.Pause();
+		}
+	}
+	
+	/// <summary>
+	/// Has no timeScale guard, so a second press while paused moves the camera again.
+	/// </summary>
+	void OnMouseUp()
+	{
+			ylli.audio.Pause();
+			(airoplani.GetComponent("AudioSource") as AudioSource).audio.volume	=	0.2f;
+			(cam.GetComponent("AudioSource") as AudioSource).audio.Pause();
+			renderer.material.color = Color.white;
+			cam.transform.Translate(new Vector3(0,0,-5));
+			texts.transform.Translate(new Vector3(0,0,-6));
+			pauseGame();
+	}
+	
+	void pauseGame()
+	{
+		Time.timeScale	=	0;
+	}
+	
+	void resumeGame()
+	{
+		Time.timeScale	=	1;
+	}
+	
+	void doPauseToggle()
+	{
+		if(Time.timeScale > 0)
+		{pauseGame();}
+		else
+		{resumeGame();}
+	}
+	
+	void OnMouseDown()
+	{
+		audio.PlayOneShot(click);
+		renderer.material.color = Color.gray;		
+	}
+}
