@@ -2,7 +2,6 @@
 // project: no renderer, physics, sound or particles run here, so what a player would see or hear
 // happen prints one line.
 using System;
-using System.Collections.Generic;
 using BigGustave;
 
 namespace UnityEngine

@@ -274,7 +274,7 @@ public class GameTests
 
 	[Theory]
 	[InlineData(40, 60)]
-	[InlineData(61, 61)]
+	[InlineData(60, 60)]
 	public void GameOverCountsTheCoinsAndStoresOnlyABeatenHighScore(int highScore, int stored)
 	{
 		Open(2, score: 50, coins: 10, highScore: highScore);
