@@ -33,8 +33,8 @@ public class MoveYlli : MonoBehaviour {
 		if(col.collider.name == "airplane")
 		{
 			audio.PlayOneShot(mburojaAudio);
-			// Each hit starts a new coroutine, so overlapping pickups let an earlier one end turbo
-			// early.
+			// A new pickup stops the earlier coroutine, so turbo lasts 10 seconds from the last hit.
+			StopAllCoroutines();
 			StartCoroutine(moveAfterSeconds(10.0f));
 			transform.position	=	new Vector3(randomX(),randomY(),-2);
 		}
@@ -57,6 +57,7 @@ public class MoveYlli : MonoBehaviour {
 	private	IEnumerator	moveAfterSeconds(float sa)
 	{
 		turbo	=	true;
+		airplaneParticle.startColor		=	Color.green;
 		airplaneParticle.Play();
 		(transform.GetComponent("AudioSource") as AudioSource).audio.Play();
 		yield return new WaitForSeconds(sa-2);

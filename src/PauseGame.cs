@@ -38,7 +38,7 @@ public class PauseGame : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Has no timeScale guard, so a second press while paused moves the camera again.
+	/// A second press while paused leaves the camera and texts where they are.
 	/// </summary>
 	void OnMouseUp()
 	{
@@ -46,8 +46,11 @@ public class PauseGame : MonoBehaviour {
 			(airoplani.GetComponent("AudioSource") as AudioSource).audio.volume	=	0.2f;
 			(cam.GetComponent("AudioSource") as AudioSource).audio.Pause();
 			renderer.material.color = Color.white;
-			cam.transform.Translate(new Vector3(0,0,-5));
-			texts.transform.Translate(new Vector3(0,0,-6));
+			if(Time.timeScale > 0)
+			{
+				cam.transform.Translate(new Vector3(0,0,-5));
+				texts.transform.Translate(new Vector3(0,0,-6));
+			}
 			pauseGame();
 	}
 	

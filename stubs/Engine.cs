@@ -61,12 +61,14 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void StartRoutine(IEnumerator body)
+		internal static void StartRoutine(IEnumerator body, MonoBehaviour owner)
 		{
-			Routine r = new Routine { body = body };
+			Routine r = new Routine { body = body, owner = owner };
 			routines.Add(r);
 			Step(r);
 		}
+
+		internal static void StopRoutines(MonoBehaviour owner) => routines.RemoveAll(r => r.owner == owner);
 
 		static void Step(Routine r)
 		{
@@ -84,6 +86,7 @@ namespace UnityEngine
 		class Routine
 		{
 			public IEnumerator body;
+			public MonoBehaviour owner;
 			public object wait;
 			public int frame;
 			public double until;
@@ -164,9 +167,11 @@ namespace UnityEngine
 	{
 		internal const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-		public void StartCoroutine(IEnumerator routine) => Engine.StartRoutine(routine);
+		public void StartCoroutine(IEnumerator routine) => Engine.StartRoutine(routine, this);
 
-		public void StartCoroutine(string methodName) => Engine.StartRoutine((IEnumerator)GetType().GetMethod(methodName, Any).Invoke(this, null));
+		public void StartCoroutine(string methodName) => Engine.StartRoutine((IEnumerator)GetType().GetMethod(methodName, Any).Invoke(this, null), this);
+
+		public void StopAllCoroutines() => Engine.StopRoutines(this);
 	}
 
 	public sealed class WaitForSeconds

@@ -243,6 +243,8 @@ public class GameTests
 		Do("click Pause");
 		Assert.Equal((0, 0.2f), (Time.timeScale, sound.volume));
 		Assert.Equal((-15, -2), (Position("Camera").z, Position("Texts").z));
+		Do("click Pause");
+		Assert.Equal((-15, -2), (Position("Camera").z, Position("Texts").z));
 		Do("click Resume");
 		Assert.Equal((0.1f, 0.7f), (Time.timeScale, sound.volume));
 		Assert.Equal((-10, 4), (Position("Camera").z, Position("Texts").z));
