@@ -59,12 +59,12 @@ public class MoveYlli : MonoBehaviour {
 		turbo	=	true;
 		airplaneParticle.startColor		=	Color.green;
 		airplaneParticle.Play();
-		(transform.GetComponent("AudioSource") as AudioSource).audio.Play();
+		audio.Play();
 		yield return new WaitForSeconds(sa-2);
 		airplaneParticle.startColor		=	Color.red;
 		yield return new WaitForSeconds(2);
 		turbo	=	false;
-		(transform.GetComponent("AudioSource") as AudioSource).audio.Stop();
+		audio.Stop();
 		airplaneParticle.Stop();
 		airplaneParticle.startColor		=	Color.green;
 	}

@@ -14,10 +14,10 @@ public class MuteAudio : MonoBehaviour {
 		if(AudioListener.volume == 1)
 		{
 			AudioListener.volume	=	0;
-			(soundControllerButton.transform as Transform).transform.renderer.material.mainTexture	=	volumeIcons[1];
+			soundControllerButton.renderer.material.mainTexture	=	volumeIcons[1];
 		}else{
 			AudioListener.volume	=	1;
-			(soundControllerButton.transform as Transform).transform.renderer.material.mainTexture	=	volumeIcons[0];
+			soundControllerButton.renderer.material.mainTexture	=	volumeIcons[0];
 		}
 		renderer.material.color = Color.white;
 	}
@@ -29,9 +29,9 @@ public class MuteAudio : MonoBehaviour {
 	{
 		if(AudioListener.volume == 1)
 		{
-			(soundControllerButton.transform as Transform).transform.renderer.material.mainTexture	=	volumeIcons[0];
+			soundControllerButton.renderer.material.mainTexture	=	volumeIcons[0];
 		}else{
-			(soundControllerButton.transform as Transform).transform.renderer.material.mainTexture	=	volumeIcons[1];
+			soundControllerButton.renderer.material.mainTexture	=	volumeIcons[1];
 		}
 	}
 	

@@ -22,8 +22,8 @@ public class PauseGame : MonoBehaviour {
 		if(Time.timeScale==1)
 		{
 			ylli.audio.Pause();
-			(airoplani.GetComponent("AudioSource") as AudioSource).audio.volume	=	0.2f;
-			(cam.GetComponent("AudioSource") as AudioSource).audio.Pause();
+			airoplani.audio.volume	=	0.2f;
+			cam.audio.Pause();
 			renderer.material.color = Color.white;
 			// These offsets must match the +5 and +6 in ResumeGame or the view drifts.
 			cam.transform.Translate(new Vector3(0,0,-5));
@@ -33,7 +33,7 @@ public class PauseGame : MonoBehaviour {
 		else 
 		if(Time.timeScale==0)
 		{
-			(cam.GetComponent("AudioSource") as AudioSource).audio.Pause();
+			cam.audio.Pause();
 		}
 	}
 	
@@ -43,8 +43,8 @@ public class PauseGame : MonoBehaviour {
 	void OnMouseUp()
 	{
 			ylli.audio.Pause();
-			(airoplani.GetComponent("AudioSource") as AudioSource).audio.volume	=	0.2f;
-			(cam.GetComponent("AudioSource") as AudioSource).audio.Pause();
+			airoplani.audio.volume	=	0.2f;
+			cam.audio.Pause();
 			renderer.material.color = Color.white;
 			if(Time.timeScale > 0)
 			{

@@ -15,8 +15,8 @@ public class ResumeGame : MonoBehaviour {
 	
 	void OnMouseUp()
 	{
-			(airoplani.GetComponent("AudioSource") as AudioSource).audio.volume	=	0.7f;
-			(cam.GetComponent("AudioSource") as AudioSource).audio.Play();
+			airoplani.audio.volume	=	0.7f;
+			cam.audio.Play();
 			renderer.material.color = Color.white;
 			cam.transform.Translate(new Vector3(0,0,5));
 			texts.transform.Translate(new Vector3(0,0,6));

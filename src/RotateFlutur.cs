@@ -17,7 +17,7 @@ public class RotateFlutur : MonoBehaviour {
 		{
 			count = 0;
 		}
-		((transform) as Transform).renderer.material.mainTexture = tex[count];
+		transform.renderer.material.mainTexture = tex[count];
 		// This coroutine does not delay the frame; the animation rate follows the frame rate.
 		StartCoroutine(prit(0.0001f));
 		count++;

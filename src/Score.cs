@@ -19,7 +19,7 @@ public class Score : MonoBehaviour {
 	
 	void OnCollisionEnter(Collision col)
 	{
-	    PengeseDriver x	=	(pengesa as Transform).gameObject.GetComponent<PengeseDriver>() as PengeseDriver;
+	    PengeseDriver x	=	pengesa.gameObject.GetComponent<PengeseDriver>();
 		if(col.collider.name == "Flamur")
 		{
 			score	+=	saPike;

@@ -12,15 +12,15 @@ public class SpeedUp : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		CoinCalculator mburoja	=	(airplane as Transform).gameObject.GetComponent<CoinCalculator>() as CoinCalculator;
+		CoinCalculator mburoja	=	airplane.gameObject.GetComponent<CoinCalculator>();
 		coins					=	mburoja.coins;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		CoinCalculator mburoja	=	(airplane as Transform).gameObject.GetComponent<CoinCalculator>() as CoinCalculator;
+		CoinCalculator mburoja	=	airplane.gameObject.GetComponent<CoinCalculator>();
 		coins					=	mburoja.coins;
-		AirplaneDriver p		=	(airplane as Transform).gameObject.GetComponent<AirplaneDriver>() as AirplaneDriver;
+		AirplaneDriver p		=	airplane.gameObject.GetComponent<AirplaneDriver>();
 		float	x				=	p.upSpeed;
 		float	y				=	p.downSpeed;
 		// Caps 5.5 and 6.0: with the 0.03 steps below, the button hides once either speed passes
@@ -37,8 +37,8 @@ public class SpeedUp : MonoBehaviour {
 	void OnMouseUp()
 	{
 		renderer.material.color = Color.white;
-		CoinCalculator mburoja	=	(airplane as Transform).gameObject.GetComponent<CoinCalculator>() as CoinCalculator;
-		AirplaneDriver p		=	(airplane as Transform).gameObject.GetComponent<AirplaneDriver>() as AirplaneDriver;
+		CoinCalculator mburoja	=	airplane.gameObject.GetComponent<CoinCalculator>();
+		AirplaneDriver p		=	airplane.gameObject.GetComponent<AirplaneDriver>();
 		// Uses the coins value read in the last Update, not a fresh read.
 		if(coins >= saCoinsPerSpeedUp)
 		{

@@ -127,8 +127,6 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : Component => (T)components.Find(c => c is T);
 
-		public Component GetComponent(string type) => components.Find(c => c.GetType().Name == type);
-
 		/// <summary>
 		/// Calls the method of that name, private ones too, on each script of the object, with the
 		/// value where the method takes one.
@@ -155,7 +153,6 @@ namespace UnityEngine
 		public Rigidbody rigidbody => GetComponent<Rigidbody>();
 		public Animation animation => GetComponent<Animation>();
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
-		public Component GetComponent(string type) => gameObject.GetComponent(type);
 	}
 
 	public class Behaviour : Component
