@@ -57,14 +57,14 @@ public class AirplaneDriver : MonoBehaviour {
 	void OnCollisionEnter (Collision col)
 	{    
 
-		MoveYlli c = ylli.transform.gameObject.GetComponent<MoveYlli>();
-		PengeseDriver p = pengesa.gameObject.GetComponent<PengeseDriver>();
+		MoveYlli moveYlli = ylli.transform.gameObject.GetComponent<MoveYlli>();
+		PengeseDriver pengeseDriver = pengesa.gameObject.GetComponent<PengeseDriver>();
 		
 		if (col.collider.name == "Pengesa") {
 			// With Turbo on, an obstacle hit is not a crash: the obstacle is moved back to x=16 at
 			// a random height.
-			if (c.Turbo){
-				p.transform.position = new Vector3(16,randomY(),-2);
+			if (moveYlli.Turbo){
+				pengeseDriver.transform.position = new Vector3(16,randomY(),-2);
 			}
 			else {
 			accident = true;
@@ -112,9 +112,9 @@ public class AirplaneDriver : MonoBehaviour {
 		Application.LoadLevel (level);
 	}
 
-	public void increaseSpeed(float ts1, float ts2) {
-		downSpeed += ts1;
-		upSpeed += ts2;
+	public void increaseSpeed(float downIncrease, float upIncrease) {
+		downSpeed += downIncrease;
+		upSpeed += upIncrease;
 	}
 
 	public void saveScores (int scores) {
@@ -128,8 +128,7 @@ public class AirplaneDriver : MonoBehaviour {
 	private static float randomY()
 	{
 		// The int overload excludes the upper bound, so the result is a whole number from -4 to 3.
-		float c = Random.Range (-4, 4);
-		return c;
+		return Random.Range (-4, 4);
 	}
 
 }

@@ -15,17 +15,17 @@ public class CoinCalculator : MonoBehaviour {
 	}
 
 	void OnCollisionEnter (Collision col) {
-		AirplaneDriver c = airplane.gameObject.GetComponent<AirplaneDriver>();
+		AirplaneDriver airplaneDriver = airplane.gameObject.GetComponent<AirplaneDriver>();
 		if (col.collider.name == "Coin1") {
 			coins++;
 			coinText.text = string.Empty + coins;
 			// Coin1 adds 1 coin and 0.03 to both speeds; Coin10 adds 10 coins and 0.04.
-			c.increaseSpeed (0.03f,0.03f);
+			airplaneDriver.increaseSpeed (0.03f,0.03f);
 		}
 		if (col.collider.name == "Coin10") {
 			coins += 10;
 			coinText.text = string.Empty + coins;
-			c.increaseSpeed (0.04f,0.04f);
+			airplaneDriver.increaseSpeed (0.04f,0.04f);
 		}
 	}
 	void Update () {

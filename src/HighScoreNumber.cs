@@ -8,8 +8,7 @@ public class HighScoreNumber : MonoBehaviour {
 	public	TextMesh	scoreText;
 	// Use this for initialization
 	void Start () {
-		int c = PlayerPrefs.GetInt("HighScore");
-		scoreText.text	=	"" + c ;
+		scoreText.text	=	"" + PlayerPrefs.GetInt("HighScore");
 	}
 	
 }

@@ -62,8 +62,7 @@ public class MoveFlags : MonoBehaviour {
 	private	Texture	randomTexture()
 	{
 		// tex must be non-empty or indexing throws.
-		int c	=	Random.Range(0,tex.Length);
-		return tex[c];
+		return tex[Random.Range(0,tex.Length)];
 	}
 	
 	private IEnumerator prit(float delay)

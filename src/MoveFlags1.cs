@@ -61,8 +61,7 @@ public class MoveFlags1 : MonoBehaviour {
 	private	Texture	randomTexture()
 	{
 		// tex must hold at least one texture.
-		int c	=	Random.Range(0,tex.Length);
-		return tex[c];
+		return tex[Random.Range(0,tex.Length)];
 	}
 	
 	private IEnumerator prit(float delay)

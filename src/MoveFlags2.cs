@@ -62,8 +62,7 @@ public class MoveFlags2 : MonoBehaviour {
 	private	Texture	randomTexture()
 	{
 		// tex must hold at least one texture.
-		int c	=	Random.Range(0,tex.Length);
-		return tex[c];
+		return tex[Random.Range(0,tex.Length)];
 	}
 	
 	private IEnumerator prit(float delay)

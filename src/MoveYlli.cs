@@ -35,7 +35,7 @@ public class MoveYlli : MonoBehaviour {
 			audio.PlayOneShot(mburojaAudio);
 			// A new pickup stops the earlier coroutine, so turbo lasts 10 seconds from the last hit.
 			StopAllCoroutines();
-			StartCoroutine(moveAfterSeconds(10.0f));
+			StartCoroutine(turboForSeconds(10.0f));
 			transform.position	=	new Vector3(randomX(),randomY(),-2);
 		}
 	}
@@ -54,13 +54,13 @@ public class MoveYlli : MonoBehaviour {
 	/// <summary>
 	/// The particle colour turns red for the last 2 seconds as a warning, then goes back to green.
 	/// </summary>
-	private	IEnumerator	moveAfterSeconds(float sa)
+	private	IEnumerator	turboForSeconds(float seconds)
 	{
 		turbo	=	true;
 		airplaneParticle.startColor		=	Color.green;
 		airplaneParticle.Play();
 		audio.Play();
-		yield return new WaitForSeconds(sa-2);
+		yield return new WaitForSeconds(seconds-2);
 		airplaneParticle.startColor		=	Color.red;
 		yield return new WaitForSeconds(2);
 		turbo	=	false;

@@ -34,15 +34,13 @@ public class PengeseDriver : MonoBehaviour {
 
 	private	Texture randomTexture()
 	{
-		int c	=	Random.Range(0, tex.Length);
-		return tex[c];
+		return tex[Random.Range(0, tex.Length)];
 	}
 	
 	private static float	randomY()
 	{
 		// Int overload: y is one of -4..3.
-		float c	=	Random.Range(-4,4);
-		return	c;
+		return	Random.Range(-4,4);
 	}
 	
 	/// <summary>

@@ -19,19 +19,19 @@ public class Score : MonoBehaviour {
 	
 	void OnCollisionEnter(Collision col)
 	{
-	    PengeseDriver x	=	pengesa.gameObject.GetComponent<PengeseDriver>();
+	    PengeseDriver pengeseDriver	=	pengesa.gameObject.GetComponent<PengeseDriver>();
 		if(col.collider.name == "Flamur")
 		{
 			score	+=	saPike;
 			scoreText.text	=	""+score;
-			x.increaseSpeed(0.25f);
+			pengeseDriver.increaseSpeed(0.25f);
 		}
 		
 		if(col.collider.name == "Flamur1")
 		{
 			score	+=	saPike;
 			scoreText.text	=	""+score;
-			x.increaseSpeed(0.25f);
+			pengeseDriver.increaseSpeed(0.25f);
 		}
 		
 		if(col.collider.name == "Flamur2")
@@ -39,17 +39,17 @@ public class Score : MonoBehaviour {
 			// Flamur2 gives a fixed 50, not saPike.
 			score	+=	50;
 			scoreText.text	=	""+score;
-			x.increaseSpeed(0.25f);
+			pengeseDriver.increaseSpeed(0.25f);
 		}
 		// Coins give speed only, no points here.
 		if(col.collider.name == "Coin1")
 		{
-			x.increaseSpeed(0.25f);
+			pengeseDriver.increaseSpeed(0.25f);
 		}
 		
 		if(col.collider.name == "Coin10")
 		{
-			x.increaseSpeed(0.25f);
+			pengeseDriver.increaseSpeed(0.25f);
 		}
 	}
 	

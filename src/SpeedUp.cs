@@ -12,20 +12,18 @@ public class SpeedUp : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		CoinCalculator mburoja	=	airplane.gameObject.GetComponent<CoinCalculator>();
-		coins					=	mburoja.coins;
+		CoinCalculator coinCalculator	=	airplane.gameObject.GetComponent<CoinCalculator>();
+		coins					=	coinCalculator.coins;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		CoinCalculator mburoja	=	airplane.gameObject.GetComponent<CoinCalculator>();
-		coins					=	mburoja.coins;
-		AirplaneDriver p		=	airplane.gameObject.GetComponent<AirplaneDriver>();
-		float	x				=	p.upSpeed;
-		float	y				=	p.downSpeed;
+		CoinCalculator coinCalculator	=	airplane.gameObject.GetComponent<CoinCalculator>();
+		coins					=	coinCalculator.coins;
+		AirplaneDriver airplaneDriver	=	airplane.gameObject.GetComponent<AirplaneDriver>();
 		// Caps 5.5 and 6.0: with the 0.03 steps below, the button hides once either speed passes
 		// its cap.
-		if(coins >= saCoinsPerSpeedUp && x <= 5.5f && y <= 6.0f)
+		if(coins >= saCoinsPerSpeedUp && airplaneDriver.upSpeed <= 5.5f && airplaneDriver.downSpeed <= 6.0f)
 		{
 			// z -4 puts the button in front, z 2 behind, so it is hidden.
 			transform.position	=	new Vector3(-6.083891f,-3.754502f,-4);
@@ -37,13 +35,13 @@ public class SpeedUp : MonoBehaviour {
 	void OnMouseUp()
 	{
 		renderer.material.color = Color.white;
-		CoinCalculator mburoja	=	airplane.gameObject.GetComponent<CoinCalculator>();
-		AirplaneDriver p		=	airplane.gameObject.GetComponent<AirplaneDriver>();
+		CoinCalculator coinCalculator	=	airplane.gameObject.GetComponent<CoinCalculator>();
+		AirplaneDriver airplaneDriver	=	airplane.gameObject.GetComponent<AirplaneDriver>();
 		// Uses the coins value read in the last Update, not a fresh read.
 		if(coins >= saCoinsPerSpeedUp)
 		{
-			mburoja.coins	=	mburoja.coins - saCoinsPerSpeedUp;
-			p.increaseSpeed(0.03f,0.03f);
+			coinCalculator.coins	=	coinCalculator.coins - saCoinsPerSpeedUp;
+			airplaneDriver.increaseSpeed(0.03f,0.03f);
 		}
 	}
 	

@@ -11,8 +11,8 @@ public class UseCoins : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		int x = PlayerPrefs.GetInt("Coins");
-		if(x > 0)
+		int coins = PlayerPrefs.GetInt("Coins");
+		if(coins > 0)
 		{
 			// z -2 shows the button only while coins are stored.
 			transform.position	=	new Vector3(-3.2f,-0.15f,-2);
@@ -24,12 +24,12 @@ public class UseCoins : MonoBehaviour {
 	void OnMouseUp()
 	{
 		renderer.material.color = Color.white;
-		int x 			= PlayerPrefs.GetInt("Coins");
+		int coins		= PlayerPrefs.GetInt("Coins");
 		// Example: 15 coins and score 100 give a new score of 130.
-		int	y			= x*2;
-		int z 			= PlayerPrefs.GetInt("Score");
-		int u			= z+y;
-		PlayerPrefs.SetInt("Score",u);
+		int	bonus		= coins*2;
+		int score		= PlayerPrefs.GetInt("Score");
+		int newScore	= score+bonus;
+		PlayerPrefs.SetInt("Score",newScore);
 		// Coins are cleared so the bonus can be taken only once.
 		PlayerPrefs.SetInt("Coins",0);
 		if(PlayerPrefs.GetInt("Score")>PlayerPrefs.GetInt("HighScore"))
