@@ -43,8 +43,7 @@ public class MoveFlags : MonoBehaviour {
 	
 	float	randomSpeed()
 	{
-		// Float overload: speed is between 5 and 8; a speed that would make it move left must be
-		// negative for the x check to fire.
+		// Float overload: speed is between 5 and 8.
 		return	Random.Range(5.0f,8.0f);
 	}
 	
